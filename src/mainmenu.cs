@@ -598,7 +598,7 @@ public class mainmenu : MonoBehaviour {
             Obj7.SetActive(true);
             Obj8.SetActive(true);
             Obj9.SetActive(true);
-            Obj10.SetActive(false);
+            Obj10.SetActive(true);
             Objective2Selected.SetActive(false);
             Objective3Selected.SetActive(false);
             Objective4Selected.SetActive(false);
