@@ -6,6 +6,7 @@ public class checklevel1 : MonoBehaviour {
 	public WeaponBehavior objpw;
 	public GameObject Actioncam;
 	public GameObject player;
+	bool once;
 	// Use this for initialization
 	void Start () {
 	
@@ -14,8 +15,9 @@ public class checklevel1 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Unity's == treats a destroyed object as null, so this holds on every frame after Sniper1
-		// is destroyed.
-		if (Sniper1 == null ) {
+		// is destroyed; once keeps nextmeth from being queued again.
+		if (Sniper1 == null && !once) {
+			once = true;
 			textget.SetActive(true);
 			objpw.haveWeapon=true;
 			Invoke ("nextmeth",04f);

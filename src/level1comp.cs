@@ -39,9 +39,9 @@ public class level1comp : MonoBehaviour {
 	void levcom(){
 
 		Time.timeScale = 0;
-		// Written only when the key already exists, and then always set to 2 whatever the stored
-		// value was.
-		if (PlayerPrefs.HasKey ("UnlockedLevel")) {
+		// Written only when the key already exists, and only a value below 2 is raised to 2, so
+		// later missions stay open.
+		if (PlayerPrefs.HasKey ("UnlockedLevel") && PlayerPrefs.GetInt ("UnlockedLevel") < 2) {
 			PlayerPrefs.SetInt ("UnlockedLevel", 2);
 			PlayerPrefs.Save ();
 		}
