@@ -30,7 +30,8 @@ public static class Program {
 				Console.WriteLine ("> " + line);
 			before = Snapshot ();
 			Do (line.Split (' ', StringSplitOptions.RemoveEmptyEntries));
-			Report (before);
+			if (!ended)
+				Report (before);
 		}
 	}
 
