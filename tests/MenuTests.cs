@@ -7,6 +7,15 @@ public class MenuTests : GameTest {
 		return (GameObject)typeof (mainmenu).GetField (field).GetValue (menu);
 	}
 
+	/// <summary>Opens the list at the level and clicks the button, counting only its click.</summary>
+	static mainmenu Choose (int level, string button) {
+		mainmenu menu = Menu (level);
+		menu.playscreen1 ();
+		Clicks.Clear ();
+		typeof (mainmenu).GetMethod (button).Invoke (menu, null);
+		return menu;
+	}
+
 	[Fact]
 	public void FirstStartSeedsLevelOneAndShowsStartScreen () {
 		Host.Open (1);
@@ -94,10 +103,7 @@ public class MenuTests : GameTest {
 	[InlineData ("select2", 2, 3)]
 	[InlineData ("select3", 3, 3)]
 	public void SelectingAnOpenMissionHighlightsItAndShowsTheOthers (string button, int mission, int level) {
-		mainmenu menu = Menu (level);
-		menu.playscreen1 ();
-		Clicks.Clear ();
-		typeof (mainmenu).GetMethod (button).Invoke (menu, null);
+		mainmenu menu = Choose (level, button);
 		for (int n = 1; n <= level; n++) {
 			Assert.Equal (n == mission, Get (menu, "Objective" + n + "Selected").activeSelf);
 			Assert.Equal (n != mission, Get (menu, "Obj" + n).activeSelf);
@@ -120,10 +126,7 @@ public class MenuTests : GameTest {
 	[InlineData ("select2", 2, 1)]
 	[InlineData ("select3", 3, 2)]
 	public void SelectingALockedMissionKeepsItLocked (string button, int mission, int level) {
-		mainmenu menu = Menu (level);
-		menu.playscreen1 ();
-		Clicks.Clear ();
-		typeof (mainmenu).GetMethod (button).Invoke (menu, null);
+		mainmenu menu = Choose (level, button);
 		Assert.False (Get (menu, "Objective" + mission + "Selected").activeSelf);
 		Assert.True (Get (menu, "Objective" + mission + "Locked").activeSelf);
 		Assert.Empty (Clicks);

@@ -166,8 +166,15 @@ namespace UnityEngine {
 			}
 		}
 
+		static MethodInfo Method (MonoBehaviour b, string method) {
+			return b.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
+		}
+
 		internal static object Call (MonoBehaviour b, string method) {
-			MethodInfo m = b.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
+			return Invoke (b, Method (b, method), method);
+		}
+
+		static object Invoke (MonoBehaviour b, MethodInfo m, string method) {
 			if (m == null)
 				throw new MissingMethodException (b.GetType ().Name, method);
 			try {
@@ -179,9 +186,11 @@ namespace UnityEngine {
 
 		/// <summary>Calls a message; an exception is logged and the loop goes on, as in Unity.</summary>
 		static void Send (MonoBehaviour b, string method, bool required = false) {
+			MethodInfo m = Method (b, method);
+			if (m == null && !required)
+				return;
 			try {
-				if (required || b.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) != null)
-					Call (b, method);
+				Invoke (b, m, method);
 			} catch (Exception e) {
 				Debug.LogError (e.GetType ().Name + ": " + e.Message);
 			}
