@@ -202,6 +202,8 @@ public class TextAnimation : MonoBehaviour
 	}
 	public void hideads()
 	{
+		// A pause closed before its pauseads ran must not freeze time and show the ads later.
+		CancelInvoke("pauseads");
 		adscall = false;
 		AdsManager.Instance.HideLargeNative();
 		AdsManager.Instance.hideBanner();
@@ -261,14 +263,12 @@ public class TextAnimation : MonoBehaviour
 		hackb.SetActive(false);
 		hackbutton.SetActive(false);
 		hack.SetActive(true);
-		// A missing key stays unset. Only saved values below 4 are raised to 4.
-		if (PlayerPrefs.HasKey("UnlockedLevel"))
+		// GetInt gives 0 for a missing key, so a fresh install unlocks mission 4 too. Only values
+		// below 4 are raised to 4.
+		if (PlayerPrefs.GetInt("UnlockedLevel") < 4)
 		{
-			if (PlayerPrefs.GetInt("UnlockedLevel") < 4)
-			{
-				PlayerPrefs.SetInt("UnlockedLevel", 04);
-				PlayerPrefs.Save();
-			}
+			PlayerPrefs.SetInt("UnlockedLevel", 04);
+			PlayerPrefs.Save();
 		}
 		// The level completes after 5 s, and the menu follows 2 s after that.
 		Invoke("Levelcomplete", 5f);
@@ -321,6 +321,7 @@ public class TextAnimation : MonoBehaviour
 		pauseDialog.SetActive(false);
 		panelgui.SetActive(true);
 		Time.timeScale = 01;
+		CancelInvoke("pauseads");
 		adscall = false;
 		AdsManager.Instance.HideLargeNative();
 		AdsManager.Instance.hideBanner();

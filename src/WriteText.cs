@@ -37,15 +37,18 @@ public class WriteText : MonoBehaviour
 		while (true)
 		{
 			yield return new WaitForSeconds(speed);
-			// stringsarray needs at least three entries. Entries 0, 1 and 2 feed areas 1, 2 and 3.
-			if (characterindex2 > stringsarray[stringindex2].Length)
-				continue;
-			TextArea3.text = stringsarray[stringindex2].Substring(0, characterindex2);
-			characterindex2 += 1;
-			if (characterindex > stringsarray[stringindex].Length)
-				continue;
-			TextArea1.text = stringsarray[stringindex].Substring(0, characterindex);
-			characterindex += 1;
+			// stringsarray needs at least three entries. Entries 0, 1 and 2 feed areas 1, 2 and 3;
+			// an area that is done does not stop the others.
+			if (characterindex2 <= stringsarray[stringindex2].Length)
+			{
+				TextArea3.text = stringsarray[stringindex2].Substring(0, characterindex2);
+				characterindex2 += 1;
+			}
+			if (characterindex <= stringsarray[stringindex].Length)
+			{
+				TextArea1.text = stringsarray[stringindex].Substring(0, characterindex);
+				characterindex += 1;
+			}
 			if (characterindex1 > stringsarray[stringindex1].Length)
 				continue;
 			TextArea2.text = stringsarray[stringindex1].Substring(0, characterindex1);

@@ -43,6 +43,7 @@ public class climbingray : MonoBehaviour {
 				Debug.LogError ("up");
 				climbbutton.SetActive(true);
 				dropablebtn.SetActive(false);
+				errorpng.SetActive (false);
 				return;
 			}
 
@@ -54,6 +55,7 @@ public class climbingray : MonoBehaviour {
 					Debug.LogError ("down");
 					climbbutton.SetActive(false);
 					dropablebtn.SetActive(true);
+					errorpng.SetActive (false);
 					return;
 
 				}

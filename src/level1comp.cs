@@ -39,9 +39,9 @@ public class level1comp : MonoBehaviour {
 	void levcom(){
 
 		Time.timeScale = 0;
-		// Written only when the key already exists, and only a value below 2 is raised to 2, so
-		// later missions stay open.
-		if (PlayerPrefs.HasKey ("UnlockedLevel") && PlayerPrefs.GetInt ("UnlockedLevel") < 2) {
+		// GetInt gives 0 for a missing key, so a fresh install unlocks mission 2 too; only a value
+		// below 2 is raised, so later missions stay open.
+		if (PlayerPrefs.GetInt ("UnlockedLevel") < 2) {
 			PlayerPrefs.SetInt ("UnlockedLevel", 2);
 			PlayerPrefs.Save ();
 		}

@@ -74,8 +74,8 @@ public class mainmenu : MonoBehaviour {
     public GameObject musiconpng;
     public GameObject musicoffpng;
     /// <summary>
-    /// Decides whether the next Escape press opens or closes the quit dialog; only Update changes
-    /// it.
+    /// Decides whether the next Escape press opens or closes the quit dialog. Update flips it, and
+    /// leaving a mission screen, closequit and noquit clear it, since no dialog is open then.
     /// </summary>
     bool quit;
     bool screen2ac;
@@ -151,10 +151,8 @@ public class mainmenu : MonoBehaviour {
     {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            // Flipped on every Escape press, including the press that only leaves a mission
-            // screen. After leaving a mission screen quit is true, so the next press takes the
-            // !quit branch, which only re-shows the start screen. The press after that opens the
-            // quit dialog.
+            // Flipped on every Escape press. The press that only leaves a mission screen clears
+            // it again, so the next press opens the quit dialog.
             quit = !quit;
             if (quit)
             {
@@ -172,6 +170,7 @@ public class mainmenu : MonoBehaviour {
                     Animation2.text = "Eliminate Tower Enimies";
                     Animation3.text = "Clear the Enemy Base";
                     Animation4.text = "Go to the Server Room & Hack it...";
+                    quit = false;
                 }
                 else
                 {
@@ -185,14 +184,11 @@ public class mainmenu : MonoBehaviour {
 					base.Invoke("quitads", 0);
                 }
             }
-            // This is a separate if rather than an else, but quit does not change between the two
-            // tests, so exactly one block runs per press. closequit and noquit leave quit
-            // untouched, so after the dialog is closed with a button, quit is still true and the
-            // next Escape lands here.
+            // This is a separate if rather than an else, so it also runs on the press that leaves
+            // a mission screen, where it changes nothing that is shown. closequit and noquit clear
+            // quit, so after the dialog is closed with a button, the next Escape opens it again.
             if (!quit)
             {
-				// This also runs when no dialog was open, for example on the press right after
-				// leaving a mission screen.
 				AdsManager.Instance.HideLargeNative();
                 QuitScreen.SetActive(false);
                 Screen1.SetActive(true);
@@ -360,7 +356,8 @@ public class mainmenu : MonoBehaviour {
         // All buttonNselected methods follow one rule for UnlockedLevel L from N to 10. Every
         // unlocked mission except N shows its plain button, mission N is highlighted, all other
         // highlights are cleared, and missions above L show their lock. Any other value, including
-        // 1 here, falls to the else branch. That branch re-shows locks and plays no click sound.
+        // 1 here, falls to the else branch. That branch re-shows the locks above the unlocked level
+        // and plays no click sound.
         if (PlayerPrefs.GetInt("UnlockedLevel") == 2)
         {
 
@@ -722,18 +719,34 @@ public class mainmenu : MonoBehaviour {
         else if (PlayerPrefs.GetInt("UnlockedLevel") == 5)
         {
 
-            // At level 5 this branch sets only missions 1 to 4. Second-page objects keep whatever
-            // state an earlier selection left them in.
             Objective2Selected.SetActive(true);
             Obj1.SetActive(true);
             Obj3.SetActive(true);
             Obj4.SetActive(true);
+            Obj5.SetActive(true);
+            Obj6.SetActive(false);
+            Obj7.SetActive(false);
+            Obj8.SetActive(false);
+            Obj9.SetActive(false);
+            Obj10.SetActive(false);
             Objective1Selected.SetActive(false);
             Objective3Selected.SetActive(false);
             Objective4Selected.SetActive(false);
+            Objective5Selected.SetActive(false);
+            Objective6Selected.SetActive(false);
+            Objective7Selected.SetActive(false);
+            Objective8Selected.SetActive(false);
+            Objective9Selected.SetActive(false);
+            Objective10Selected.SetActive(false);
             Obj2.SetActive(false);
             Objective3Locked.SetActive(false);
             Objective4Locked.SetActive(false);
+            Objective5Locked.SetActive(false);
+            Objective6Locked.SetActive(true);
+            Objective7Locked.SetActive(true);
+            Objective8Locked.SetActive(true);
+            Objective9Locked.SetActive(true);
+            Objective10Locked.SetActive(true);
             
             PlaySoundMenu.instance.PlayButtonSound();
         }
@@ -989,6 +1002,7 @@ public class mainmenu : MonoBehaviour {
             Objective8Locked.SetActive(true);
             Objective9Locked.SetActive(true);
             Objective10Locked.SetActive(true);
+            PlaySoundMenu.instance.PlayButtonSound();
         }
 
         else if (PlayerPrefs.GetInt("UnlockedLevel") == 6)
@@ -1022,6 +1036,7 @@ public class mainmenu : MonoBehaviour {
             Objective8Locked.SetActive(true);
             Objective9Locked.SetActive(true);
             Objective10Locked.SetActive(true);
+            PlaySoundMenu.instance.PlayButtonSound();
         }
 
         else if (PlayerPrefs.GetInt("UnlockedLevel") == 7)
@@ -1055,6 +1070,7 @@ public class mainmenu : MonoBehaviour {
             Objective8Locked.SetActive(true);
             Objective9Locked.SetActive(true);
             Objective10Locked.SetActive(true);
+            PlaySoundMenu.instance.PlayButtonSound();
         }
 
         else if (PlayerPrefs.GetInt("UnlockedLevel") == 8)
@@ -1088,6 +1104,7 @@ public class mainmenu : MonoBehaviour {
             Objective8Locked.SetActive(false);
             Objective9Locked.SetActive(true);
             Objective10Locked.SetActive(true);
+            PlaySoundMenu.instance.PlayButtonSound();
         }
 
         else if (PlayerPrefs.GetInt("UnlockedLevel") == 9)
@@ -1121,6 +1138,7 @@ public class mainmenu : MonoBehaviour {
             Objective8Locked.SetActive(false);
             Objective9Locked.SetActive(false);
             Objective10Locked.SetActive(true);
+            PlaySoundMenu.instance.PlayButtonSound();
         }
 
         else if (PlayerPrefs.GetInt("UnlockedLevel") == 10)
@@ -1154,10 +1172,11 @@ public class mainmenu : MonoBehaviour {
             Objective8Locked.SetActive(false);
             Objective9Locked.SetActive(false);
             Objective10Locked.SetActive(false);
+            PlaySoundMenu.instance.PlayButtonSound();
         }
         else
         {
-            Objective2Locked.SetActive(true);
+            Objective2Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 2);
             Objective3Locked.SetActive(true);
             Objective4Locked.SetActive(true);
         }
@@ -1383,8 +1402,8 @@ public class mainmenu : MonoBehaviour {
         }
         else
         {
-            Objective2Locked.SetActive(true);
-            Objective3Locked.SetActive(true);
+            Objective2Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 2);
+            Objective3Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 3);
             Objective4Locked.SetActive(true);
         }
     }
@@ -1392,7 +1411,8 @@ public class mainmenu : MonoBehaviour {
 
 
     /// <summary>
-    /// Same rule for mission 5. From here on, the else branch re-locks every mission from 2 to 10.
+    /// Same rule for mission 5. From here on, the else branch re-shows the lock of every mission
+    /// from the one above the unlocked level to 10.
     /// </summary>
     public void button5selected()
     {
@@ -1589,9 +1609,9 @@ public class mainmenu : MonoBehaviour {
         }
         else
         {
-            Objective2Locked.SetActive(true);
-            Objective3Locked.SetActive(true);
-            Objective4Locked.SetActive(true);
+            Objective2Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 2);
+            Objective3Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 3);
+            Objective4Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 4);
             Objective5Locked.SetActive(true);
             Objective6Locked.SetActive(true);
             Objective7Locked.SetActive(true);
@@ -1766,10 +1786,10 @@ public class mainmenu : MonoBehaviour {
         }
         else
         {
-            Objective2Locked.SetActive(true);
-            Objective3Locked.SetActive(true);
-            Objective4Locked.SetActive(true);
-            Objective5Locked.SetActive(true);
+            Objective2Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 2);
+            Objective3Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 3);
+            Objective4Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 4);
+            Objective5Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 5);
             Objective6Locked.SetActive(true);
             Objective7Locked.SetActive(true);
             Objective8Locked.SetActive(true);
@@ -1906,11 +1926,11 @@ public class mainmenu : MonoBehaviour {
         }
         else
         {
-            Objective2Locked.SetActive(true);
-            Objective3Locked.SetActive(true);
-            Objective4Locked.SetActive(true);
-            Objective5Locked.SetActive(true);
-            Objective6Locked.SetActive(true);
+            Objective2Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 2);
+            Objective3Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 3);
+            Objective4Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 4);
+            Objective5Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 5);
+            Objective6Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 6);
             Objective7Locked.SetActive(true);
             Objective8Locked.SetActive(true);
             Objective9Locked.SetActive(true);
@@ -2013,12 +2033,12 @@ public class mainmenu : MonoBehaviour {
         }
         else
         {
-            Objective2Locked.SetActive(true);
-            Objective3Locked.SetActive(true);
-            Objective4Locked.SetActive(true);
-            Objective5Locked.SetActive(true);
-            Objective6Locked.SetActive(true);
-            Objective7Locked.SetActive(true);
+            Objective2Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 2);
+            Objective3Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 3);
+            Objective4Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 4);
+            Objective5Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 5);
+            Objective6Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 6);
+            Objective7Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 7);
             Objective8Locked.SetActive(true);
             Objective9Locked.SetActive(true);
             Objective10Locked.SetActive(true);
@@ -2092,13 +2112,13 @@ public class mainmenu : MonoBehaviour {
         }
         else
         {
-            Objective2Locked.SetActive(true);
-            Objective3Locked.SetActive(true);
-            Objective4Locked.SetActive(true);
-            Objective5Locked.SetActive(true);
-            Objective6Locked.SetActive(true);
-            Objective7Locked.SetActive(true);
-            Objective8Locked.SetActive(true);
+            Objective2Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 2);
+            Objective3Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 3);
+            Objective4Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 4);
+            Objective5Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 5);
+            Objective6Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 6);
+            Objective7Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 7);
+            Objective8Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 8);
             Objective9Locked.SetActive(true);
             Objective10Locked.SetActive(true);
         }
@@ -2139,14 +2159,14 @@ public class mainmenu : MonoBehaviour {
         }
         else
         {
-            Objective2Locked.SetActive(true);
-            Objective3Locked.SetActive(true);
-            Objective4Locked.SetActive(true);
-            Objective5Locked.SetActive(true);
-            Objective6Locked.SetActive(true);
-            Objective7Locked.SetActive(true);
-            Objective8Locked.SetActive(true);
-            Objective9Locked.SetActive(true);
+            Objective2Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 2);
+            Objective3Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 3);
+            Objective4Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 4);
+            Objective5Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 5);
+            Objective6Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 6);
+            Objective7Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 7);
+            Objective8Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 8);
+            Objective9Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 9);
             Objective10Locked.SetActive(true);
 
 
@@ -2319,15 +2339,15 @@ public class mainmenu : MonoBehaviour {
         }
         else
         {
-            Objective2Locked.SetActive(true);
+            Objective2Locked.SetActive(PlayerPrefs.GetInt("UnlockedLevel") < 2);
             Objective3Locked.SetActive(true);
         }
     }
 
     /// <summary>
     /// Loads the scene for whichever Selected marker is active, by build index from Build Settings:
-    /// mission 1 loads 3, mission 2 loads 5, and missions 3 to 8 load their number plus 3. Mission
-    /// 10 loads 12. Reordering scenes in Build Settings changes what each button starts. Every test
+    /// mission 1 loads 3, mission 2 loads 5, and missions 3 to 9 load their number plus 3. Mission
+    /// 10 loads 12 as well. Reordering scenes in Build Settings changes what each button starts. Every test
     /// runs, so this relies on the selection methods keeping exactly one marker active. With none
     /// active, only the click sound plays.
     /// </summary>
@@ -2367,7 +2387,7 @@ public class mainmenu : MonoBehaviour {
         }
         if (Objective9Selected.activeInHierarchy)
         {
-            Application.LoadLevel(11);
+            Application.LoadLevel(12);
         }
         if (Objective10Selected.activeInHierarchy)
         {
@@ -2410,13 +2430,16 @@ public class mainmenu : MonoBehaviour {
     }
 
     /// <summary>
-    /// Hides the dialog and re-arms the quit ad. Screen1 and the large native ad are left as they
-    /// are, unlike noquit.
+    /// Hides the dialog and re-arms the quit ad, brings back the start screen and hides the large
+    /// native ad, as noquit does.
     /// </summary>
     public void closequit()
     {
         quitadsc = false;
+        quit = false;
         QuitScreen.SetActive(false);
+        Screen1.SetActive(true);
+        AdsManager.Instance.HideLargeNative();
     }
     /// <summary>
     /// Application.Quit has no effect inside the Unity editor; it only closes a built player.
@@ -2427,12 +2450,13 @@ public class mainmenu : MonoBehaviour {
     }
 
     /// <summary>
-    /// Closes the dialog, re-arms the quit ad, brings back the start screen and hides the large
-    /// native ad. The quit flag is left as it is.
+    /// Closes the dialog, re-arms the quit ad and the quit flag, brings back the start screen and
+    /// hides the large native ad.
     /// </summary>
     public void noquit()
     {
         quitadsc = false;
+        quit = false;
         QuitScreen.SetActive(false);
         Screen1.SetActive(true);
         AdsManager.Instance.HideLargeNative();

@@ -108,9 +108,7 @@ public class MenuTests : GameTest {
 			Assert.Equal (n == mission, Get (menu, "Objective" + n + "Selected").activeSelf);
 			Assert.Equal (n != mission, Get (menu, "Obj" + n).activeSelf);
 		}
-		// button3selected plays no click from level 5 on; that is left as it is.
-		if (mission != 3 || level < 5)
-			Assert.Single (Clicks);
+		Assert.Single (Clicks);
 	}
 
 	[Theory]
@@ -137,6 +135,21 @@ public class MenuTests : GameTest {
 		mainmenu menu = Menu (3);
 		menu.playscreen1 ();
 		menu.select2 ();
+		menu.MissionStart ();
+		Host.Step ();
+		Assert.Equal ("Mission1Objective2", Application.loadedLevelName);
+
+		Choose (10, "button9selected").MissionStart ();
+		Host.Step ();
+		Assert.Equal (12, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void SelectingAnotherMissionClearsTheSecondPageHighlight () {
+		mainmenu menu = Choose (5, "button5selected");
+		menu.button2selected ();
+		Assert.False (menu.Objective5Selected.activeSelf);
+		Assert.True (menu.Obj5.activeSelf);
 		menu.MissionStart ();
 		Host.Step ();
 		Assert.Equal ("Mission1Objective2", Application.loadedLevelName);
@@ -210,8 +223,6 @@ public class MenuTests : GameTest {
 
 		Host.PressKey (KeyCode.Escape);
 		Host.Step ();
-		Host.PressKey (KeyCode.Escape);
-		Host.Step ();
 		Assert.True (menu.QuitScreen.activeSelf);
 		Assert.True (AdsManager.Instance.largeNativeShowing);
 		Assert.Equal (new[] { "QuitAD" }, AdsManager.Instance.fullScreenAds);
@@ -234,10 +245,10 @@ public class MenuTests : GameTest {
 		Assert.Single (AdsManager.Instance.fullScreenAds);
 		menu.closequit ();
 		Assert.False (menu.QuitScreen.activeSelf);
-		for (int i = 0; i < 2; i++) {
-			Host.PressKey (KeyCode.Escape);
-			Host.Step ();
-		}
+		Assert.True (menu.Screen1.activeSelf);
+		Assert.False (AdsManager.Instance.largeNativeShowing);
+		Host.PressKey (KeyCode.Escape);
+		Host.Step ();
 		Assert.True (menu.QuitScreen.activeSelf);
 		Assert.Equal (2, AdsManager.Instance.fullScreenAds.Count);
 	}

@@ -50,7 +50,7 @@ public class MissionTests : GameTest {
 	[Fact]
 	public void BriefingTypewritersTypeTheirStrings () {
 		WriteText three = Script<WriteText> ();
-		three.stringsarray = new[] { "ab", "cd", "efgh" };
+		three.stringsarray = new[] { "ab", "cdef", "g" };
 		WriteTextSingle single = Script<WriteTextSingle> ();
 		single.stringsarray = new[] { "xyz" };
 		Host.Run (0.2f);
@@ -58,8 +58,8 @@ public class MissionTests : GameTest {
 		Assert.Equal ("x", single.TextArea1.text);
 		Host.Run (1);
 		Assert.Equal ("ab", three.TextArea1.text);
-		Assert.Equal ("cd", three.TextArea2.text);
-		Assert.Equal ("efgh", three.TextArea3.text);
+		Assert.Equal ("cdef", three.TextArea2.text);
+		Assert.Equal ("g", three.TextArea3.text);
 		Assert.Equal ("xyz", single.TextArea1.text);
 	}
 
@@ -100,6 +100,15 @@ public class MissionTests : GameTest {
 		Assert.True (hud.panelgui.activeSelf);
 		Assert.Equal (1, Time.timeScale);
 		Assert.False (AdsManager.Instance.bannerShowing);
+
+		Press ();
+		Press ();
+		hud.pausemenu ();
+		hud.resume ();
+		Host.Run (0.2f);
+		Assert.Equal (1, Time.timeScale);
+		Assert.False (AdsManager.Instance.bannerShowing);
+		Assert.Single (AdsManager.Instance.fullScreenAds);
 
 		hud.objectivecompl.SetActive (true);
 		Press ();
@@ -195,14 +204,18 @@ public class MissionTests : GameTest {
 		Assert.Equal (new[] { "LevelCompleteAD" }, AdsManager.Instance.fullScreenAds);
 	}
 
-	[Fact]
-	public void GateHackLeavesAHigherLevelAlone () {
-		PlayerPrefs.SetInt ("UnlockedLevel", 6);
+	/// <summary>stored 0 leaves the key unset, as on a fresh install.</summary>
+	[Theory]
+	[InlineData (6, 6)]
+	[InlineData (0, 4)]
+	public void GateHackRaisesOnlyALowerLevel (int stored, int unlocked) {
+		if (stored > 0)
+			PlayerPrefs.SetInt ("UnlockedLevel", stored);
 		TextAnimation hud = Hud (6);
 		hud.GateAnimation.AddComponent<Animator> ();
 		hud.GateCamera.AddComponent<Camera> ();
 		hud.starthack ();
-		Assert.Equal (6, PlayerPrefs.GetInt ("UnlockedLevel"));
+		Assert.Equal (unlocked, PlayerPrefs.GetInt ("UnlockedLevel"));
 	}
 
 	[Fact]
@@ -229,8 +242,10 @@ public class MissionTests : GameTest {
 		Assert.True (hud.panelgui.activeSelf);
 	}
 
+	/// <summary>unlocked 0 leaves the key unset, as on a fresh install.</summary>
 	static level1comp Level1 (int unlocked) {
-		PlayerPrefs.SetInt ("UnlockedLevel", unlocked);
+		if (unlocked > 0)
+			PlayerPrefs.SetInt ("UnlockedLevel", unlocked);
 		level1comp level = Script<level1comp> ();
 		level.actioncam.SetActive (false);
 		level.gamecom.SetActive (false);
@@ -240,9 +255,11 @@ public class MissionTests : GameTest {
 		return level;
 	}
 
-	[Fact]
-	public void LevelOneCompletesAfterTheSnipers () {
-		level1comp level = Level1 (1);
+	[Theory]
+	[InlineData (1)]
+	[InlineData (0)]
+	public void LevelOneCompletesAfterTheSnipers (int unlocked) {
+		level1comp level = Level1 (unlocked);
 		Host.Run (7.9f);
 		Assert.False (level.gamecom.activeSelf);
 		Host.Run (0.2f);

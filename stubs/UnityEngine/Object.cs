@@ -129,6 +129,10 @@ namespace UnityEngine {
 			Host.invokes.Add (new Host.Invocation (this, methodName, Host.time + time));
 		}
 
+		public void CancelInvoke (string methodName) {
+			Host.invokes.RemoveAll (i => ReferenceEquals (i.owner, this) && i.method == methodName);
+		}
+
 		public Coroutine StartCoroutine (IEnumerator routine) {
 			Coroutine c = new Coroutine (this, routine);
 			Host.Advance (c);
