@@ -219,17 +219,17 @@ public class TextAnimation : MonoBehaviour
 					mainmenu.levelcompmenu = true;
 						Application.LoadLevel(1);
 				}
-				if (Application.loadedLevelName.ToString().Equals("Mission1Objective2"))
+				if (Application.loadedLevelName.Equals("Mission1Objective2"))
 				{
 					mainmenu.levelcompmenu = true;
 						Application.LoadLevel(1);
 				}
-				if (Application.loadedLevelName.ToString().Equals("Mission1 Objective3"))
+				if (Application.loadedLevelName.Equals("Mission1 Objective3"))
 				{
 					mainmenu.levelcompmenu = true;
 						Application.LoadLevel(1);
 				}
-				if (Application.loadedLevelName.ToString().Equals("Mission1Objective4"))
+				if (Application.loadedLevelName.Equals("Mission1Objective4"))
 				{
 					mainmenu.afterdone = true;
 					objectivecompl.SetActive(false);

@@ -33,7 +33,7 @@ public class checklevel1 : MonoBehaviour {
 		Invoke ("tex",18f);
 	}
 	void tex(){
-		Destroy (Actioncam.gameObject);
+		Destroy (Actioncam);
 		player.SetActive (true);
 	}
 }

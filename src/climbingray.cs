@@ -29,7 +29,7 @@ public class climbingray : MonoBehaviour {
 	}
 	
 	void FixedUpdate(){
-		Vector3 fwd =transform.transform.TransformDirection(Vector3.forward);
+		Vector3 fwd =transform.TransformDirection(Vector3.forward);
 		Debug.DrawRay(transform.position,fwd,Color.red);
 		
 		RaycastHit hit;

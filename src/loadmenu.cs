@@ -20,7 +20,7 @@ public class loadmenu : MonoBehaviour {
 		AdsManager.Instance.ShowInterstitail();
 	}
 	void dotheload(){
-		if(Application.loadedLevelName.ToString().Equals ("Splash"))
+		if(Application.loadedLevelName.Equals ("Splash"))
 		{
 			Application.LoadLevel(1);
 			mainmenu.levelcompmenu=true;

@@ -18,7 +18,7 @@ public class loadmenuStart : MonoBehaviour {
 	void callad(){
 	}
 	void dotheload(){
-		if(Application.loadedLevelName.ToString().Equals ("Splash"))
+		if(Application.loadedLevelName.Equals ("Splash"))
 		{
 			Application.LoadLevel(1);
 			mainmenu.levelcompmenu=true;

@@ -181,7 +181,7 @@ public class mainmenu : MonoBehaviour {
 					// Invoke finds the method by its name string with no delay. Renaming quitads
 					// without changing this string stops the quit ad from showing, and no compile
 					// error appears.
-					base.Invoke("quitads", 0);
+					Invoke("quitads", 0);
                 }
             }
             // This is a separate if rather than an else, so it also runs on the press that leaves

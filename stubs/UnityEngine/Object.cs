@@ -59,9 +59,6 @@ namespace UnityEngine {
 			Host.objects.Add (this);
 		}
 
-		public GameObject gameObject {
-			get { CheckAlive (); return this; }
-		}
 		public bool activeSelf {
 			get { return active; }
 		}
