@@ -81,11 +81,11 @@ public class TextAnimation : MonoBehaviour
 			{
 				healthimages1.fillAmount = 1f;
 			}
-			else if (healthind >= 08 && healthind < 10)
+			else if (healthind >= 8 && healthind < 10)
 			{
 				healthimages1.fillAmount = 0.9f;
 			}
-			else if (healthind >= 07 && healthind < 8)
+			else if (healthind >= 7 && healthind < 8)
 			{
 				healthimages1.fillAmount = 0.8f;
 			}
@@ -103,11 +103,11 @@ public class TextAnimation : MonoBehaviour
 			{
 				healthimage2.fillAmount = 0.3f;
 			}
-			else if (healthind >= 03 && healthind < 4)
+			else if (healthind >= 3 && healthind < 4)
 			{
 				healthimage2.fillAmount = 0.4f;
 			}
-			else if (healthind >= 04 && healthind < 6)
+			else if (healthind >= 4 && healthind < 6)
 			{
 				healthimage2.fillAmount = 0.6f;
 			}
@@ -123,7 +123,7 @@ public class TextAnimation : MonoBehaviour
 			{
 				healthimage3.fillAmount = 0.2f;
 			}
-			else if (healthind >= 01 && healthind < 2)
+			else if (healthind >= 1 && healthind < 2)
 			{
 				healthimage3.fillAmount = 0.1f;
 			}
@@ -267,7 +267,7 @@ public class TextAnimation : MonoBehaviour
 		// below 4 are raised to 4.
 		if (PlayerPrefs.GetInt("UnlockedLevel") < 4)
 		{
-			PlayerPrefs.SetInt("UnlockedLevel", 04);
+			PlayerPrefs.SetInt("UnlockedLevel", 4);
 			PlayerPrefs.Save();
 		}
 		// The level completes after 5 s, and the menu follows 2 s after that.
@@ -320,7 +320,7 @@ public class TextAnimation : MonoBehaviour
 	{
 		pauseDialog.SetActive(false);
 		panelgui.SetActive(true);
-		Time.timeScale = 01;
+		Time.timeScale = 1;
 		CancelInvoke("pauseads");
 		adscall = false;
 		AdsManager.Instance.HideLargeNative();

@@ -20,7 +20,7 @@ public class checklevel1 : MonoBehaviour {
 			once = true;
 			textget.SetActive(true);
 			objpw.haveWeapon=true;
-			Invoke ("nextmeth",04f);
+			Invoke ("nextmeth",4f);
 		}
 	}
 	/// <summary>

@@ -29,7 +29,7 @@ public class level1comp : MonoBehaviour {
 		// Destroyed objects compare equal to null, so levcom is queued again on every frame after
 		// the last sniper dies.
 		if (sniper1 == null && sniper2 == null && sniper3 == null && sniper4 == null) {
-			Invoke ("levcom",08f);
+			Invoke ("levcom",8f);
 		}
 		if (actioncam.activeInHierarchy) {	
 			guipanel.SetActive (false);
